@@ -1,0 +1,60 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Button_Exit_Pressed : MonoBehaviour {
+
+	private Texture plain;
+	private Texture pressed;
+	private bool state;
+	
+	public object[] buttonsounds ;
+
+
+
+	public void Awake () {
+		renderer.enabled=true;
+		collider.enabled=true ;
+	}
+	
+	public void Start () {
+		gameObject.AddComponent("AudioSource");
+		plain= Resources.Load("Button_Exit_Pressed") as Texture ;
+		pressed= Resources.Load("Button_Exit") as Texture ;
+	}
+	
+	
+	public void OnMouseDown () {
+		//set plain texture
+		renderer.material.mainTexture = plain;
+
+		//check if finger exited the button area
+		state = true;
+		
+	}
+	
+	public void OnMouseExit () {
+		renderer.material.mainTexture = pressed;
+		state = false;
+	}
+	
+	
+	
+	public void OnMouseUp () {
+	
+	if(state)
+	{
+		//get sounds
+		buttonsounds = Resources.LoadAll("Sounds", typeof(AudioClip));
+		audio.clip = (AudioClip)buttonsounds[Random.Range(0, buttonsounds.Length)];
+		audio.Play();
+
+
+		//set pressed texture
+		renderer.material.mainTexture = pressed;
+
+		//EXIT action
+		Application.Quit();
+	}
+
+	}
+}
