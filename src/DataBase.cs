@@ -11,7 +11,7 @@ public class DataBase : MonoBehaviour {
 		float z;
 
 	public virtual void RandomObstacle (int kosc) {
-		bone = Random.Range(0,45);
+		bone = Random.Range(0,46);
 
 		switch(bone)
 		{

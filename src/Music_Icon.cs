@@ -31,6 +31,7 @@ public class Music_Icon : MonoBehaviour {
 	
 	public virtual void OnMouseUp () {
 		controller.Music_Level = 0;
+		((Background_Music_Control)GameObject.Find("Music").GetComponent(typeof(Background_Music_Control))).IsChange();
 		pin0.Reload();
 		pin1.Reload();
 		pin2.Reload(); 

@@ -33,6 +33,7 @@ public class Pin_Music_Control : MonoBehaviour {
 	
 	public virtual void OnMouseUp () {
 		controller.Music_Level = prog;
+		((Background_Music_Control)GameObject.Find("Music").GetComponent(typeof(Background_Music_Control))).IsChange();
 		pin0.Reload();
 		pin1.Reload();
 		pin2.Reload(); 

@@ -33,6 +33,7 @@ public class Pin_Sound_Control : MonoBehaviour {
 	
 	public virtual void OnMouseUp () {
 		controller.Sound_Level = prog;
+		((Sound_Volume_Set)GameObject.Find("Sound").GetComponent(typeof(Sound_Volume_Set))).graj();
 		pin0.Reload();
 		pin1.Reload();
 		pin2.Reload(); 

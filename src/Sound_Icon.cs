@@ -31,6 +31,7 @@ public class Sound_Icon : MonoBehaviour {
 	
 	public virtual void OnMouseUp () {
 		controller.Sound_Level = 0;
+		((Sound_Volume_Set)GameObject.Find("Sound").GetComponent(typeof(Sound_Volume_Set))).graj();
 		pin0.Reload();
 		pin1.Reload();
 		pin2.Reload(); 

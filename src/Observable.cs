@@ -1,0 +1,3 @@
+public interface Observable {
+	void setObserver (Observer newObserver);
+}

@@ -1,0 +1,3 @@
+public interface Observer {
+	void observerUpdate (Observable myObservable, int variable);
+}
