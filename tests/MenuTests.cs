@@ -72,9 +72,14 @@ public class MenuTests
 		Assert.Equal("ipad_horiz_acel", Play.Texture("Button_Acel"));
 		Assert.Equal("ipad_horiz_pressed", Play.Texture("Button_Fingers"));
 
+		Play.Do("click Button_Acel");
 		Play.Restart("game");
-		Play.Do("wait 2.5");
-		Assert.Equal(1, Play.Get<CharacterDriver>("Player").touchEnabled);
+		Play.Do("wait 2.5", "touch 900 300 0.5");
+		Transform player = Play.Find("Player").transform;
+		Assert.Equal(0, player.position.x, 3);
+		Play.Do("tilt 0.5", "wait 0.5");
+		Assert.True(player.position.x > 1);
+		Assert.Equal("PlayerTexture/Hero_right_up", Play.Texture("Player"));
 	}
 
 	static void AssertPins(string kind, string icon, int full)
