@@ -63,14 +63,14 @@ public class HostJobsTests
 	public void AchievementPopupsShowOneAfterAnother()
 	{
 		Play.Start("menu");
-		Play.Controller.gameStarterCounter = 9;
-		Play.Do("click Button_Play");
-		Assert.EndsWith("Achievement1", Play.Texture("PopupText"));
+		Play.Controller.chocolateCounter = 60;
+		Play.Restart("menu");
+		Assert.EndsWith("Achievement7", Play.Texture("PopupText"));
 		Play.Do("wait 1.4");
-		Assert.EndsWith("Achievement1", Play.Texture("PopupText"));
+		Assert.EndsWith("Achievement7", Play.Texture("PopupText"));
 		Play.Do("wait 0.2");
-		Assert.EndsWith("Achievement10", Play.Texture("PopupText"));
-		Assert.EndsWith("Icon1", Play.Texture("PopupIcon"));
+		Assert.EndsWith("Achievement15", Play.Texture("PopupText"));
+		Assert.EndsWith("Icon7", Play.Texture("PopupIcon"));
 	}
 
 	static void AssertDigits(int number, int top, System.Func<int, string> digit)

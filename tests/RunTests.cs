@@ -80,6 +80,7 @@ public class RunTests
 
 		Play.Do("key k", "key k", "key k", "key k");
 		Assert.Contains("HealthBar/HB_sad", Play.Do("gui"));
+		Assert.Equal(Health.health / Health.maxHealth, Host.GuiDraws[1].Key.width / Host.GuiDraws[0].Key.width, 2);
 		float distance = Player.position.z - Play.Find("Helicopter").transform.position.z;
 		Play.Do("wait 2");
 		Assert.True(Player.position.z - Play.Find("Helicopter").transform.position.z < distance - 1);

@@ -58,16 +58,24 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		static Stack<Vector2> groups = new Stack<Vector2>();
+		static Stack<Rect> groups = new Stack<Rect>();
 
-		static Vector2 Origin { get { return groups.Count > 0 ? groups.Peek() : new Vector2(0, 0); } }
+		// A group moves what is drawn inside it and clips it to its own size.
+		public static void BeginGroup(Rect position)
+		{
+			Rect outer = groups.Count > 0 ? groups.Peek() : new Rect(0, 0, Screen.width, Screen.height);
+			groups.Push(new Rect(outer.x + position.x, outer.y + position.y, position.width, position.height));
+		}
 
-		public static void BeginGroup(Rect position) { groups.Push(new Vector2(Origin.x + position.x, Origin.y + position.y)); }
 		public static void EndGroup() { groups.Pop(); }
 
 		public static void DrawTexture(Rect position, Texture image)
 		{
-			Host.guiDraws.Add(new KeyValuePair<Rect, Texture>(new Rect(Origin.x + position.x, Origin.y + position.y, position.width, position.height), image));
+			Rect group = groups.Count > 0 ? groups.Peek() : new Rect(0, 0, Screen.width, Screen.height);
+			Rect drawn = new Rect(group.x + position.x, group.y + position.y, 0, 0);
+			drawn.width = Math.Max(0, Math.Min(position.width, group.x + group.width - drawn.x));
+			drawn.height = Math.Max(0, Math.Min(position.height, group.y + group.height - drawn.y));
+			Host.guiDraws.Add(new KeyValuePair<Rect, Texture>(drawn, image));
 		}
 	}
 
