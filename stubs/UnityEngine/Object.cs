@@ -12,7 +12,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		public override string ToString() { return name; }
 		public override bool Equals(object other) { return base.Equals(other); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
@@ -80,7 +79,6 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal List<Component> components = new List<Component>();
-		internal bool isAsset;
 		public string tag = "Untagged";
 		public bool activeSelf { get { return true; } }
 
@@ -90,8 +88,6 @@ namespace UnityEngine
 			Attach(new Transform());
 			Host.Created(this);
 		}
-
-		public GameObject() : this("New Game Object") { }
 
 		public Transform transform { get { return (Transform)components[0]; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -110,7 +106,7 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			Component c = Attach((Component)Activator.CreateInstance(type));
-			if (!isAsset && !Host.building)
+			if (!Host.building && !Host.buildingAsset)
 				Host.Awaken(new List<GameObject> { this }, c);
 			return c;
 		}
@@ -173,7 +169,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public AudioSource audio { get { return gameObject.audio; } }
@@ -184,7 +179,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 
 		internal virtual Component CopyTo(GameObject target)
 		{
@@ -203,8 +197,7 @@ namespace UnityEngine
 	{
 		internal bool started;
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
+		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
 
 		internal override Component CopyTo(GameObject target)
 		{
