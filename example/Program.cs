@@ -12,6 +12,7 @@ public static class Program
 		Scenes.Register();
 		Host.Boot("PlayerPrefs.txt");
 		Host.LoadScene(args.Length > 0 ? args[0] : "menu");
+		Host.Frame();
 		string line;
 		while (!Host.HasQuit && (line = Console.ReadLine()) != null)
 			Console.Write(Commands.Execute(line));
@@ -66,6 +67,10 @@ public static class Commands
 		}
 		string name = line.Trim().Substring(words[0].Length).Trim();
 		GameObject target = GameObject.Find(name);
+		string[] path = name.Split('/');
+		if (target == null && path.Length > 1 && (target = GameObject.Find(path[0])) != null)
+			for (int i = 1; i < path.Length && target != null; i++)
+				target = target.transform.FindChild(path[i]) == null ? null : target.transform.FindChild(path[i]).gameObject;
 		if (target == null)
 			return "no object named " + name + "\n";
 		switch (words[0])

@@ -155,5 +155,6 @@ public class Controller_script : MonoBehaviour {
 		bronzeCoins = 0;
 		meters = 0;
 		achievements.clear();
+		replaceAchievementQty();
 	}
 }

@@ -155,6 +155,7 @@ public class MenuTests
 
 		Play.Do("click Button_Yes");
 		Assert.Equal(0, stats.achievements.countAchievementsDone());
+		Assert.Equal("Numbers/0", Play.Texture("number_1"));
 		Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0 }, new[] { stats.gameStarterCounter, stats.coins, stats.goldCoins, stats.silverCoins, stats.bronzeCoins, stats.meters, stats.chocolateCounter, stats.shieldCounter });
 
 		Play.Restart("menu");
