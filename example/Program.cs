@@ -70,7 +70,10 @@ public static class Commands
 		string[] path = name.Split('/');
 		if (target == null && path.Length > 1 && (target = GameObject.Find(path[0])) != null)
 			for (int i = 1; i < path.Length && target != null; i++)
-				target = target.transform.FindChild(path[i]) == null ? null : target.transform.FindChild(path[i]).gameObject;
+			{
+				Transform child = target.transform.FindChild(path[i]);
+				target = child == null ? null : child.gameObject;
+			}
 		if (target == null)
 			return "no object named " + name + "\n";
 		switch (words[0])
