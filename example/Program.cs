@@ -15,7 +15,14 @@ public static class Program
 		Host.Frame();
 		string line;
 		while (!Host.HasQuit && (line = Console.ReadLine()) != null)
-			Console.Write(Commands.Execute(line));
+			try
+			{
+				Console.Write(Commands.Execute(line));
+			}
+			catch (FormatException)
+			{
+				Console.Write("not a number in " + line + "\n");
+			}
 		Host.Quit();
 	}
 }
@@ -40,17 +47,20 @@ public static class Commands
 				Host.Run(Number(words, 1, 0));
 				return "";
 			case "key":
+				if (words.Length < 2)
+					return "no key named\n";
+				float held = Number(words, 2, 0);
 				Host.Press(words[1]);
-				Host.Run(Number(words, 2, 0));
+				Host.Run(held);
 				Host.Release(words[1]);
 				Host.Frame();
 				return "";
 			case "touch":
-				float x = Number(words, 1, 0), y = Number(words, 2, 0);
+				float x = Number(words, 1, 0), y = Number(words, 2, 0), touched = Number(words, 3, 0);
 				Host.Touch(x, y, TouchPhase.Began);
 				Host.Frame();
 				Host.Touch(x, y, TouchPhase.Stationary);
-				for (int frame = 1; frame < Number(words, 3, 0) * Host.FramesPerSecond; frame++)
+				for (int frame = 1; frame < touched * Host.FramesPerSecond; frame++)
 					Host.Frame();
 				Host.Touch(x, y, TouchPhase.Ended);
 				Host.Frame();

@@ -21,6 +21,8 @@ public class CameraCTRL : MonoBehaviour {
 	
 	public void  LateUpdate () 
 	{
+		if (!isFallow)
+			return;
 		Vector3 position = myTransform.position;
 		position.z = fallowObject.position.z+2.5f;
 		myTransform.position = position;

@@ -7,11 +7,13 @@ public class GlueSlow : MonoBehaviour {
 		playerCache = GameObject.Find("Player").GetComponent(typeof(CharacterDriver)) as CharacterDriver;
 	}
 	
-	public void OnTriggerEnter(){
-		playerCache.glueSpeedDecrease();
+	public void OnTriggerEnter(Collider other){
+		if(other.name == "Player")
+			playerCache.glueSpeedDecrease();
 	}
 	
-	public void OnTriggerExit(){
-		playerCache.glueSpeedIncrease();
+	public void OnTriggerExit(Collider other){
+		if(other.name == "Player")
+			playerCache.glueSpeedIncrease();
 	}
 }

@@ -38,7 +38,7 @@ public class NumberChangeronGUI : MonoBehaviour
         {
             this.myRenderer.enabled = false;
         } 
-        else if (!this.myRenderer.enabled)
+        else if (countNumber != (-1) && !this.myRenderer.enabled)
         {
             this.myRenderer.enabled = true;
         }

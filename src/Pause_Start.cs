@@ -49,7 +49,10 @@ public class Pause_Start : MonoBehaviour
 	public virtual void Update()
 	{
 		if (Input.GetButton("home") || Input.GetKeyDown(KeyCode.Escape))
+		{
+			readyToOpen = true;
 			OnMouseUp();
+		}
 
 		// Check if there are any touches
 		if (Input.touchCount > 0)

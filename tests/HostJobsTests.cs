@@ -46,7 +46,7 @@ public class HostJobsTests
 		Assert.Null(Play.Find("Pause_Screen"));
 		Assert.Equal(1, Time.timeScale);
 
-		Play.Do("wait 0.1", "down Pause_Button", "key escape");
+		Play.Do("wait 0.1", "key escape");
 		Assert.NotNull(Play.Find("Pause_Screen"));
 
 		Play.Do("click Restart_Level_Script");
@@ -97,6 +97,10 @@ public class HostJobsTests
 			meters.GetComponent<NumbersCTRLonGUI>().updatePoints(number);
 			AssertDigits(number, 100000, place => meters.FindChild("number_" + place).guiTexture.texture.name);
 		}
+		NumberChangeronGUI top = meters.FindChild("number_100000").GetComponent<NumberChangeronGUI>();
+		top.NumberValue(-1);
+		top.NumberValue(-1);
+		Assert.False(top.guiTexture.enabled);
 	}
 
 	static int Frame(Renderer sprite) { return (int)System.Math.Round(sprite.material.GetTextureOffset("_MainTex").x * 25); }
