@@ -169,7 +169,7 @@ public class BarDisplay : UnityEngine.MonoBehaviour
 	public virtual void clock()
 	{
 
-		restSeconds = (((HealthPlayer) ((UnityEngine.Component) ((UnityEngine.Component) this).transform).GetComponent(typeof(HealthPlayer))).remainingTime);
+		restSeconds = ((HealthPlayer) ((UnityEngine.Component) ((UnityEngine.Component) this).transform).GetComponent(typeof(HealthPlayer))).remainingTime;
 		roundedRestSeconds = UnityEngine.Mathf.CeilToInt(restSeconds);
 		displaySeconds = roundedRestSeconds % 60;
 		displayMinutes = roundedRestSeconds / 60;
