@@ -10,8 +10,12 @@ public class Restart_Level_Script : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		buttonsounds = Resources.LoadAll("Sounds", typeof(AudioClip));
-		audio.clip = (AudioClip)buttonsounds[Random.Range(0, buttonsounds.Length)];
-		audio.Play();
+		newobject = new GameObject("Button_Sound");
+		newobject.AddComponent("AudioSource");
+		newobject.audio.clip = (AudioClip)buttonsounds[Random.Range(0, buttonsounds.Length)];
+		newobject.audio.Play();
+		DontDestroyOnLoad(newobject);
+		Destroy(newobject, newobject.audio.clip.length);
 		Application.LoadLevel(Application.loadedLevel);
 	}
 

@@ -56,6 +56,10 @@ namespace UnityEngine
 				Host.pendingDestroy.Add(target);
 		}
 
+		public static void Destroy(Object target, float t) { Host.destroyLater.Add(new KeyValuePair<Object, float>(target, Time.time + t)); }
+
+		public static void DontDestroyOnLoad(Object target) { ((GameObject)target).keptOnLoad = true; }
+
 		public static Object FindObjectOfType(Type type)
 		{
 			Object[] all = FindObjectsOfType(type);
@@ -80,6 +84,7 @@ namespace UnityEngine
 	{
 		internal List<Component> components = new List<Component>();
 		public string tag = "Untagged";
+		internal bool keptOnLoad;
 		public bool activeSelf { get { return true; } }
 
 		public GameObject(string name)
