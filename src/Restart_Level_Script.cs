@@ -21,7 +21,6 @@ public class Restart_Level_Script : MonoBehaviour
 
 	public virtual void Start()
 	{
-		gameObject.AddComponent("AudioSource");
 		Rect inset = guiTexture.pixelInset;
 		inset.height = Screen.height * 0.2f;
 		guiTexture.pixelInset = inset;
